@@ -1,0 +1,9 @@
+namespace DRAVEVIO.Robotics.EventLog
+{
+	/// <summary>
+	/// The domain of an event message.
+	/// </summary>
+	public enum DomainType
+	{
+	};
+}
