@@ -190,7 +190,7 @@ namespace DRAVEVIO.Robotics.Dcl
 			try
 			{
 				// Call unamnaged lock joystick axes
-				LockJoyStickAxes( axes, (bool)true);
+				LockJoyStickAxes( axes, true);
 			}
 			catch (Exception sysEx)
 			{
@@ -211,7 +211,7 @@ namespace DRAVEVIO.Robotics.Dcl
 			try
 			{
 				// Call unamnaged lock joystick axes
-				LockJoyStickAxes( axes, (bool)false);
+				LockJoyStickAxes( axes, false);
 			}
 			catch (Exception sysEx)
 			{
@@ -340,7 +340,7 @@ namespace DRAVEVIO.Robotics.Dcl
 			}
 			// Reached when GetJoyStickConf returns a negative code or when the catch above ran; in
 			// the catch case hRes may still be 0.
-			ExceptionHelp.GenerateException("Dcl.Jogging/Jogging.cs", "GetConfiguration", (ReturnCodeRobAPI)hRes, (ReturnCodeRobAPI[])null, GetLastErrorGeneral(hRes));
+			ExceptionHelp.GenerateException("Dcl.Jogging/Jogging.cs", "GetConfiguration", (ReturnCodeRobAPI)hRes, null, GetLastErrorGeneral(hRes));
 			// Fallback result when the query fails: label Axes1, Positive direction, unlocked,
 			// carrying the requested id.
 			return new JoyStick.AxesConfiguration(axes);
