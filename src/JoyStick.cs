@@ -387,7 +387,7 @@ namespace DRAVEVIO.Robotics.Dcl
 				 "RobAPI return code: {0}", hRes.ToString());
 			try
 			{
-				IntPtr lastErr = new IntPtr(0);
+				IntPtr lastErr = IntPtr.Zero;
 				if(GetLastErrorInfoGeneral(ref lastErr) >= 0)
 				{
 					// On success the native side hands back a Unicode string buffer, which is
